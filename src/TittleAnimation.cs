@@ -286,7 +286,7 @@ public class TittleAnimation : MonoBehaviour
         }
         else
         {
-            tGo.transform.GetChild(3).transform.DOScaleY(1f, 0f);
+            tGo.transform.GetChild(midIndex).transform.DOScaleY(1f, 0f);
         }
         xiaoqiu.transform.DOLocalMoveY(300, 0.5f);
         // The delay matches the 0.5 s move, so the ball leaves the view before it is destroyed.

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace DD
+{
+    public static class DDResourcesDD
+    {
+        public static T Load<T>(string aPath) where T : Object
+        {
+            return Resources.Load<T>(aPath);
+        }
+    }
+}

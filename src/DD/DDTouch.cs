@@ -1,0 +1,9 @@
+namespace DD
+{
+    /// <summary>
+    /// A touch handed to a DDTouchCallback.
+    /// </summary>
+    public class DDTouch
+    {
+    }
+}

@@ -1,0 +1,6 @@
+// Stands in for Unity's AudioSource.
+namespace UnityEngine;
+
+public class AudioSource : Component
+{
+}

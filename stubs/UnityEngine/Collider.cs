@@ -1,0 +1,6 @@
+// Stands in for Unity's Collider.
+namespace UnityEngine;
+
+public class Collider : Component
+{
+}

@@ -1,0 +1,6 @@
+// Stands in for Unity's Material.
+namespace UnityEngine;
+
+public class Material : Object
+{
+}
