@@ -55,12 +55,15 @@ Console.WriteLine($"13 wenhao: y {tBob.Item1:F2}..{tBob.Item2:F2}, rotation y {t
 
 var tRole = GameObject.Find("role").transform;
 var tWaterFall = GameObject.Find("WaterFallMusic").transform;
-float tSpeed = DontDestroy.Instance.mulCylinderMoveSpeed;
-foreach (float tY in new[] { -1.4f, -1.6f, -8.4f, -8.6f })
+string tSounds = "12 waterfall at y -5, sound objects with the role at y:", tSpeeds = "14 wooden pile at y -10, cylinder speed with the role at y:";
+foreach (float tY in new[] { 0f, -1.4f, -1.6f, -8.4f, -8.6f, -11f })
 {
     Scenes.FallTo(tY);
-    Console.WriteLine($"12, 14 role at y {tRole.position.y:F1}: waterfall sounds {tWaterFall.GetComponentsInChildren<AudioSource>().Length}, cylinder speed {DontDestroy.Instance.mulCylinderMoveSpeed} (was {tSpeed})");
+    tSounds += $" {tRole.position.y:F1}: {tWaterFall.GetComponentsInChildren<AudioSource>().Length};";
+    tSpeeds += $" {tRole.position.y:F1}: {DontDestroy.Instance.mulCylinderMoveSpeed};";
 }
+Console.WriteLine(tSounds);
+Console.WriteLine(tSpeeds);
 GameObject.Find("TriggerWall").SendMessage("OnTriggerEnter", tRole.GetComponent<Collider>());
 Console.WriteLine($"9 trigger wall: ran, isFail {DontDestroy.Instance.isFail}");
 
