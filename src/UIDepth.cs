@@ -12,18 +12,17 @@ public class UIDepth : MonoBehaviour
         // sortingOrder on every child Renderer instead.
         if (isUI)
         {
-            Canvas canvas = base.GetComponent<Canvas>();
+            Canvas canvas = GetComponent<Canvas>();
             if (canvas == null)
             {
-                canvas = base.gameObject.AddComponent<Canvas>();
+                canvas = gameObject.AddComponent<Canvas>();
             }
             canvas.overrideSorting = true;
             canvas.sortingOrder = order;
         }
         else
         {
-            Renderer[] rendererArray = base.GetComponentsInChildren<Renderer>();
-            foreach (Renderer renderer in rendererArray)
+            foreach (Renderer renderer in GetComponentsInChildren<Renderer>())
             {
                 renderer.sortingOrder = order;
             }
