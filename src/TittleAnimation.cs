@@ -119,7 +119,7 @@ public class TittleAnimation : MonoBehaviour
 
         // Aspect ratio relative to 9:16 (0.5625). For 1080x1920 it is 1; for a wider 1080x1800 it
         // is 0.6 / 0.5625 ≈ 1.067, so the width grows to about 768.
-        screenScale = Screen.width * 1f / Screen.height * 1f / 0.5625f;
+        screenScale = Screen.width * 1f / Screen.height / 0.5625f;
         if (screenScale >= 1)
         {
             // On wider screens the width is stretched; on taller screens the height grows instead,
@@ -231,45 +231,45 @@ public class TittleAnimation : MonoBehaviour
         }
     }
 
-    IEnumerator XuanGuanAnimTime(GameObject img4)
+    IEnumerator XuanGuanAnimTime(GameObject aButton)
     {
         // A scale-in with OutBounce, followed by an endless breathing loop.
-        img4.transform.DOScale(Vector3.one, 0.6f).SetEase(Ease.OutBounce, 2);
+        aButton.transform.DOScale(Vector3.one, 0.6f).SetEase(Ease.OutBounce, 2);
         yield return new WaitForSeconds(0.6f);
         while (true)
         {
-            img4.transform.DOScaleX(1.1f, 0.6f);
-            img4.transform.DOScaleY(0.9f, 0.6f);
+            aButton.transform.DOScaleX(1.1f, 0.6f);
+            aButton.transform.DOScaleY(0.9f, 0.6f);
             // It waits 0.5 s, shorter than the 0.6 s tween, so the shrink tween takes over before
             // the stretch tween ends.
             yield return new WaitForSeconds(0.5f);
-            img4.transform.DOScaleX(1f, 0.6f);
-            img4.transform.DOScaleY(1f, 0.6f);
+            aButton.transform.DOScaleX(1f, 0.6f);
+            aButton.transform.DOScaleY(1f, 0.6f);
             yield return new WaitForSeconds(0.6f);
         }
     }
     //下一关跳动动画
-    IEnumerator nextGQ下一关跳动Time(GameObject go1, float currentY)
+    IEnumerator nextGQ下一关跳动Time(GameObject aGo, float currentY)
     {
         while (true)
         {
-            go1.transform.DOLocalMoveY(currentY - 20, 0.1f);
-            go1.transform.DOScaleX(1.2f, 0.15f);
-            go1.transform.DOScaleY(0.75f, 0.15f);
+            aGo.transform.DOLocalMoveY(currentY - 20, 0.1f);
+            aGo.transform.DOScaleX(1.2f, 0.15f);
+            aGo.transform.DOScaleY(0.75f, 0.15f);
             yield return new WaitForSeconds(0.1f);
-            go1.transform.DOLocalMoveY(currentY + 10, 0.1f);
-            go1.transform.DOScale(Vector3.one, 0.1f).SetEase(Ease.OutBack);
+            aGo.transform.DOLocalMoveY(currentY + 10, 0.1f);
+            aGo.transform.DOScale(Vector3.one, 0.1f).SetEase(Ease.OutBack);
             yield return new WaitForSeconds(0.1f);
-            go1.transform.DOLocalMoveY(currentY, 0.1f).SetEase(Ease.OutBack);
-            go1.transform.DOScaleX(1.2f, 0.05f);
-            go1.transform.DOScaleY(0.9f, 0.05f);
+            aGo.transform.DOLocalMoveY(currentY, 0.1f).SetEase(Ease.OutBack);
+            aGo.transform.DOScaleX(1.2f, 0.05f);
+            aGo.transform.DOScaleY(0.9f, 0.05f);
             yield return new WaitForSeconds(0.05f);
-            go1.transform.DOScale(Vector3.one, 0.05f);
+            aGo.transform.DOScale(Vector3.one, 0.05f);
             yield return new WaitForSeconds(0.05f);
-            go1.transform.DOScaleX(1.1f, 0.05f);
-            go1.transform.DOScaleY(0.95f, 0.05f);
+            aGo.transform.DOScaleX(1.1f, 0.05f);
+            aGo.transform.DOScaleY(0.95f, 0.05f);
             yield return new WaitForSeconds(0.05f);
-            go1.transform.DOScale(Vector3.one, 0.05f);
+            aGo.transform.DOScale(Vector3.one, 0.05f);
             yield return new WaitForSeconds(2f);
         }
     }
