@@ -5,7 +5,7 @@ public class WaterFallMusic : MonoBehaviour
 {
     GameObject cam;
 
-    AudioSource go;
+    AudioSource sound;
     bool isMusic = true;
     void Start()
     {
@@ -28,8 +28,8 @@ public class WaterFallMusic : MonoBehaviour
                 // MusicBtnOn == 0 means sound is on.
                 if (GamePref.sInstance.MusicBtnOn == 0)
                 {
-                    go = Instantiate(DDResourcesDD.Load<GameObject>("Prefabs/MusicWaterFall").transform.GetComponent<AudioSource>());
-                    go.transform.SetParent(transform);
+                    sound = Instantiate(DDResourcesDD.Load<GameObject>("Prefabs/MusicWaterFall").transform.GetComponent<AudioSource>());
+                    sound.transform.SetParent(transform);
                 }
             }
         }

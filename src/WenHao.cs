@@ -3,10 +3,10 @@ using DG.Tweening;
 
 public class WenHao : MonoBehaviour
 {
-    float ay;
+    float startY;
     void Start()
     {
-        ay = transform.position.y;
+        startY = transform.position.y;
         AnimTime();
     }
 
@@ -14,7 +14,7 @@ public class WenHao : MonoBehaviour
     void AnimTime()
     {
         // Bobs 0.1 units above the start height and back, looping forever.
-        transform.DOMoveY(ay + 0.1f, 1f).SetLoops(-1, LoopType.Yoyo);
+        transform.DOMoveY(startY + 0.1f, 1f).SetLoops(-1, LoopType.Yoyo);
     }
 
     private void FixedUpdate()
