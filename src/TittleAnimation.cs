@@ -140,7 +140,6 @@ public class TittleAnimation : MonoBehaviour
     {
         float topY = DDPositionAt.getPositionAtDivice100考虑刘海广告条(0.1f, 0.85f, true).y;
         float bottomY = DDPositionAt.getPositionAtDivice100考虑刘海广告条(0.1f, 0.725f, true).y;
-        float ballY = DDPositionAt.getPositionAtDivice100考虑刘海广告条(0.1f, 0.725f, true).y;
         for (int f = 0; f < tGo.transform.childCount; f++)
         {
             // Places every letter 6 units above its target first, so it can then drop into
