@@ -1,4 +1,4 @@
-// The start: does the engine's part, as Unity would, plays every part of the game and prints what each gave.
+// The start: does the engine's part, as Unity would, plays the whole game and prints what it gave.
 // Arguments: the level typed into the level field (12), and the screen as WxH (1080x1920).
 using System;
 using System.Globalization;
